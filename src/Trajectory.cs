@@ -37,8 +37,8 @@ using System.Collections;using System.Collections.Generic;using UnityEngine;publ
         Debug.DrawRay(orbiter.transform.position, velocity);                    // Render a ray of the velocity
         // The field gravAccel is used rather than the gravity parameter; acceleration stays fixed
         // at its current value, so far dots drift from the true orbit.
-        float futurePosX = velocity.x * time + gravAccel.x * time * time;       // Find the predicted position of the horizontal coordinate
-        float futurePosY = velocity.y * time + gravAccel.y * time * time;       // Find the predicted position of the vertical coordinate
+        float futurePosX = velocity.x * time + 0.5f * gravAccel.x * time * time;  // Find the predicted position of the horizontal coordinate
+        float futurePosY = velocity.y * time + 0.5f * gravAccel.y * time * time;  // Find the predicted position of the vertical coordinate
 
         return new Vector2(futurePosX + orbiter.transform.position.x, futurePosY + orbiter.transform.position.y);       // Return the predicted position in a vector2
     }
