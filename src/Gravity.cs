@@ -16,6 +16,7 @@ using System.Collections;using System.Collections.Generic;using UnityEngine;publ
     void Start()
     {
         G = 6.67259f * Mathf.Pow(10,-11); // Gravitational Constant
+        sattelite = GameObject.Find("player");
     }
     
     void Update()
